@@ -37,13 +37,13 @@ namespace Grattacieli {
             // 
             this.messageLabel.Location = new System.Drawing.Point(12, 9);
             this.messageLabel.Name = "messageLabel";
-            this.messageLabel.Size = new System.Drawing.Size(400, 260);
+            this.messageLabel.Size = new System.Drawing.Size(400, 220);
             this.messageLabel.TabIndex = 0;
             // 
             // yesButton
             // 
             this.yesButton.DialogResult = System.Windows.Forms.DialogResult.Yes;
-            this.yesButton.Location = new System.Drawing.Point(256, 280);
+            this.yesButton.Location = new System.Drawing.Point(256, 240);
             this.yesButton.Name = "yesButton";
             this.yesButton.Size = new System.Drawing.Size(75, 23);
             this.yesButton.TabIndex = 1;
@@ -53,7 +53,7 @@ namespace Grattacieli {
             // noButton
             // 
             this.noButton.DialogResult = System.Windows.Forms.DialogResult.No;
-            this.noButton.Location = new System.Drawing.Point(337, 280);
+            this.noButton.Location = new System.Drawing.Point(337, 240);
             this.noButton.Name = "noButton";
             this.noButton.Size = new System.Drawing.Size(75, 23);
             this.noButton.TabIndex = 2;
@@ -63,7 +63,7 @@ namespace Grattacieli {
             // okButton
             // 
             this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.okButton.Location = new System.Drawing.Point(337, 280);
+            this.okButton.Location = new System.Drawing.Point(337, 240);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(75, 23);
             this.okButton.TabIndex = 3;
@@ -74,7 +74,7 @@ namespace Grattacieli {
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(424, 315);
+            this.ClientSize = new System.Drawing.Size(424, 275);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.noButton);
             this.Controls.Add(this.yesButton);
@@ -83,7 +83,7 @@ namespace Grattacieli {
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "messageForm";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
         }
         #endregion
