@@ -55,6 +55,7 @@ namespace System.Speech.Synthesis {
         public void SetOutputToDefaultAudioDevice() { }
 
         public void SpeakAsync(string textToSpeak) {
+            if (textToSpeak.Length == 0) { return; }
             lock (queue) {
                 queue.Enqueue(textToSpeak);
                 if (!running) {
@@ -96,7 +97,6 @@ namespace System.Speech.Synthesis {
                         return;
                     }
                     text = queue.Dequeue();
-                    if (text.Length == 0) { continue; }
                     p = speaking = Start(voice == null ? "--stdin" : "-v " + voice + " --stdin");
                 }
                 // Written as UTF-8 bytes, so apostrophes and accented letters reach espeak-ng intact.
