@@ -49,9 +49,7 @@ namespace System.Speech.Synthesis {
             throw new ArgumentException("Voce non installata: " + name, "name");
         }
 
-        /// <summary>
-        /// espeak-ng always plays on the default device.
-        /// </summary>
+        // espeak-ng always plays on the default device.
         public void SetOutputToDefaultAudioDevice() { }
 
         public void SpeakAsync(string textToSpeak) {

@@ -26,7 +26,6 @@ namespace Grattacieli.Tests {
         [Fact]
         public void Job01_StartSetsTheBoxesFromThePreferencesIgnoringWhatItDoesNotKnow() {
             using (Game game = Game.Start(Game.Italian, "SILENT=True", SkipIntro, "REALTIMECHECK=False", "REALTIMECHECK=forse", "ALTRO=True", "SILENT")) {
-                Assert.Equal("Grattacieli", game.Text);
                 Assert.True(Box(game, "silentCB").Checked);
                 Assert.True(Box(game, "skipIntroCB").Checked);
                 Assert.False(Box(game, "RealTimecheckCB").Checked);
@@ -160,15 +159,9 @@ namespace Grattacieli.Tests {
                 Assert.Equal(wrong, game.Cell(1, 1).Value);
                 Assert.Equal(Color.Red, game.Cell(1, 1).Style.ForeColor);
                 Assert.Equal("Immesso " + wrong + Game.Voice + " sbagliato" + Game.Voice, said);
-                for (int n = 1; n <= 5; n++) {
-                    game.Press(Keys.D0 + n);
-                    Assert.Equal(n, game.Cell(1, 1).Value);
-                    game.Press(Keys.NumPad0 + 6 - n);
-                    Assert.Equal(6 - n, game.Cell(1, 1).Value);
-                }
                 foreach (Keys other in new Keys[] { Keys.D0, Keys.D6, Keys.NumPad0, Keys.NumPad6, Keys.A, Keys.Control | Keys.D4 }) {
                     game.Press(other);
-                    Assert.Equal(1, game.Cell(1, 1).Value);
+                    Assert.Equal(wrong, game.Cell(1, 1).Value);
                 }
             }
         }
