@@ -51,15 +51,15 @@ namespace Grattacieli {
             Closing += Window_Closing;
             AppPath = Path.GetDirectoryName(Application.ExecutablePath);
             ConfigFileName = AppPath + "\\grattacieliConfig.ini";
-            // A missing file keeps the designer defaults; unknown keys and values that do not
-            // parse as booleans are ignored line by line.
+            // A missing or unreadable file keeps the designer defaults; unknown keys and values
+            // that do not parse as booleans are ignored line by line.
             if (File.Exists(ConfigFileName)) {
                 //Load preferences file
-                String[] configRow = null;
+                String[] configRow = new String[0];
                 try {
                     configRow = File.ReadAllLines(ConfigFileName, Encoding.UTF8);
                 } catch { }
-                // If ReadAllLines failed, configRow is still null at this point.
+                // If ReadAllLines failed, configRow is still empty at this point.
                 for (int i = 0; i < configRow.Length; i++) {
                     string row = configRow[i];
                     var key = row.Split('=');

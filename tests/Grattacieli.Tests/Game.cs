@@ -28,15 +28,22 @@ namespace Grattacieli.Tests {
             Environment.SetEnvironmentVariable("PATH", Dir + ":" + Environment.GetEnvironmentVariable("PATH"));
         }
 
-        /// <summary>
-        /// Starts the program with these voices and preferences (none: no file) and pumps messages
-        /// until the first game is on the board.
-        /// </summary>
         public static Game Start(string voices, params string[] config) {
+            return Start(voices, FileShare.Read, config);
+        }
+
+        /// <summary>
+        /// Starts the program with these voices and preferences (a file held open with this
+        /// sharing) and pumps messages until the first game is on the board.
+        /// </summary>
+        public static Game Start(string voices, FileShare share, params string[] config) {
             File.WriteAllText(Voices, voices);
             File.Delete(SpokenLog);
             File.WriteAllLines(Config, config);
-            Game game = new Game();
+            Game game;
+            using (File.Open(Config, FileMode.Open, FileAccess.Read, share)) {
+                game = new Game();
+            }
             File.Delete(Config);
             game.Show();
             Stopwatch watch = Stopwatch.StartNew();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,12 +24,15 @@ namespace Grattacieli.Tests {
             return game.Field<CheckBox>(name);
         }
 
-        [Fact]
-        public void Job01_StartSetsTheBoxesFromThePreferencesIgnoringWhatItDoesNotKnow() {
-            using (Game game = Game.Start(Game.Italian, "SILENT=True", SkipIntro, "REALTIMECHECK=False", "REALTIMECHECK=forse", "ALTRO=True", "SILENT")) {
-                Assert.True(Box(game, "silentCB").Checked);
-                Assert.True(Box(game, "skipIntroCB").Checked);
-                Assert.False(Box(game, "RealTimecheckCB").Checked);
+        [Theory]
+        [InlineData(FileShare.Read)]
+        [InlineData(FileShare.None)]
+        public void Job01_StartSetsTheBoxesFromThePreferencesIgnoringWhatItDoesNotKnowOrCannotRead(FileShare share) {
+            bool read = share == FileShare.Read;
+            using (Game game = Game.Start(Game.Italian, share, "SILENT=True", SkipIntro, "REALTIMECHECK=False", "REALTIMECHECK=forse", "ALTRO=True", "SILENT")) {
+                Assert.Equal(read, Box(game, "silentCB").Checked);
+                Assert.Equal(read, Box(game, "skipIntroCB").Checked);
+                Assert.NotEqual(read, Box(game, "RealTimecheckCB").Checked);
             }
         }
 
