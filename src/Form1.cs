@@ -339,7 +339,7 @@ namespace Grattacieli {
                 silentCB.Checked=true;
                 silentCB.Enabled=false;
             }
-            if (itaVoice == "") {
+            if (itaVoice == "" && silentCB.Enabled) {
                 playSound("italianSynthNeeded", 6800);
                 silentCB.Checked=true;
                 silentCB.Enabled=false;
