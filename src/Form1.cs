@@ -692,19 +692,23 @@ namespace Grattacieli {
             catch { }
             stopPlaying = false;
             loadAndPlayClip("Esci dal gioco");
-            // The file is overwritten in the application folder; an exception opening it is not
-            // caught here.
-            using (StreamWriter w = new StreamWriter(ConfigFileName))
+            // The file is overwritten in the application folder; if it cannot be opened, the
+            // preferences are not saved and the game still quits.
+            try
             {
-                try
+                using (StreamWriter w = new StreamWriter(ConfigFileName))
                 {
-                    w.WriteLine(INI_SILENT + "=" + silentCB.Checked.ToString());
-                    w.WriteLine(INI_SKIPINTRO + "=" + skipIntroCB.Checked.ToString());
-                    w.WriteLine(INI_REALTIMECHECK + "=" + RealTimecheckCB.Checked.ToString());
+                    try
+                    {
+                        w.WriteLine(INI_SILENT + "=" + silentCB.Checked.ToString());
+                        w.WriteLine(INI_SKIPINTRO + "=" + skipIntroCB.Checked.ToString());
+                        w.WriteLine(INI_REALTIMECHECK + "=" + RealTimecheckCB.Checked.ToString());
 
+                    }
+                    catch { }
                 }
-                catch { }
             }
+            catch { }
             System.Environment.Exit(0);
         }
     }
