@@ -87,11 +87,12 @@ namespace Grattacieli.Tests {
         }
 
         /// <summary>
-        /// Presses the key at the next message pump, as a user does while the program speaks.
+        /// Presses the key at the first message pump after a phrase is spoken, as a user does.
         /// </summary>
         public void PressSoon(Keys key) {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 1 };
             timer.Tick += delegate {
+                if (Spoken == "") { return; }
                 timer.Dispose();
                 Press(key);
             };

@@ -25,11 +25,10 @@ namespace Grattacieli.Tests {
         }
 
         [Theory]
-        [InlineData(FileShare.Read)]
-        [InlineData(FileShare.None)]
-        public void Job01_StartSetsTheBoxesFromThePreferencesIgnoringWhatItDoesNotKnowOrCannotRead(FileShare share) {
-            bool read = share == FileShare.Read;
-            using (Game game = Game.Start(Game.Italian, share, "SILENT=True", SkipIntro, "REALTIMECHECK=False", "REALTIMECHECK=forse", "ALTRO=True", "SILENT")) {
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Job01_StartSetsTheBoxesFromThePreferencesIgnoringWhatItDoesNotKnowOrCannotRead(bool read) {
+            using (Game game = Game.Start(Game.Italian, read ? FileShare.Read : FileShare.None, "SILENT=True", SkipIntro, "REALTIMECHECK=False", "REALTIMECHECK=forse", "ALTRO=True", "SILENT")) {
                 Assert.Equal(read, Box(game, "silentCB").Checked);
                 Assert.Equal(read, Box(game, "skipIntroCB").Checked);
                 Assert.NotEqual(read, Box(game, "RealTimecheckCB").Checked);
