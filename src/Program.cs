@@ -15,9 +15,8 @@ namespace Grattacieli {
         }
 
         /// <summary>
-        /// Mono's Application.DoEvents dispatches key presses without PreProcessMessage, so while
-        /// Form1 speaks its ProcessCmdKey would not see Control (stop), Control N or Control Q. The
-        /// filter hands Form1's key presses to PreProcessMessage, as the Windows message loop does.
+        /// Mono's DoEvents skips PreProcessMessage; the filter hands it Form1's key presses, as
+        /// Windows does, so Control, Control N and Control Q work while Form1 speaks.
         /// </summary>
         class KeyFilter : IMessageFilter {
             public bool PreFilterMessage(ref Message m) {

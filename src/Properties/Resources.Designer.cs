@@ -1,7 +1,6 @@
 namespace Grattacieli.Properties {
     /// <summary>
-    /// Classe di risorse fortemente tipizzata: i clip audio OK, error, goodresult, failure e
-    /// italianSynthNeeded.
+    /// Classe di risorse fortemente tipizzata per i clip audio.
     /// </summary>
     internal class Resources {
         private static global::System.Resources.ResourceManager resourceMan;

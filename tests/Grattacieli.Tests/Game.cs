@@ -9,8 +9,7 @@ using System.Windows.Forms;
 
 namespace Grattacieli.Tests {
     /// <summary>
-    /// Form1 as the program starts it. Keys go in through ProcessCmdKey; what it says is read
-    /// back from a fake espeak-ng, first on PATH, that the System.Speech stand-in speaks into.
+    /// Form1 as the program starts it; what it says is read back from a fake espeak-ng.
     /// </summary>
     public class Game : Form1 {
         public const string Italian = "Pty Language Age/Gender VoiceName File\n 5 en --/M English gmw/en\n 5 it --/M Italian roa/it\n";

@@ -9,8 +9,7 @@ using Xunit;
 
 namespace Grattacieli.Tests {
     /// <summary>
-    /// The jobs of shared/JOBS.md, numbered as there. Quitting (13) ends the process, so it is
-    /// left to use; the preferences it writes are the ones test 1 reads.
+    /// The jobs of shared/JOBS.md, numbered as there; quitting (13) ends the process.
     /// </summary>
     public class JobTests {
         const string SkipIntro = "SKIPINTRO=True";
