@@ -449,10 +449,11 @@ namespace Grattacieli {
                 return true;
             }
             else {
-                // Navigation is clamped to the playable cells 1..5, so the clue cells can never
-                // become current; bumping an edge plays the error sound.
-                int y = dataGridView1.CurrentCell.RowIndex;
-                int x = dataGridView1.CurrentCell.ColumnIndex;
+                // Navigation is clamped to the playable cells 1..5, also from a clue cell clicked
+                // with the mouse; bumping an edge plays the error sound.
+                int y = Math.Min(Math.Max(dataGridView1.CurrentCell.RowIndex, 1), 5);
+                int x = Math.Min(Math.Max(dataGridView1.CurrentCell.ColumnIndex, 1), 5);
+                dataGridView1.CurrentCell = dataGridView1.Rows[y].Cells[x];
                 if (keyData == (Keys.R | Keys.Control)) {
                     readCell(y, x, false, true);
                     return true;

@@ -165,6 +165,9 @@ namespace Grattacieli.Tests {
                     game.Press(other);
                     Assert.Equal(wrong, game.Cell(1, 1).Value);
                 }
+                game.Field<DataGridView>("dataGridView1").CurrentCell = game.Cell(0, 3);
+                game.Press(Keys.D3);
+                Assert.Equal(3, game.Cell(1, 3).Value);
             }
         }
 
