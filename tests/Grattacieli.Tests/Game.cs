@@ -86,16 +86,10 @@ namespace Grattacieli.Tests {
         }
 
         /// <summary>
-        /// Presses the key at the first message pump after a phrase is spoken, as a user does.
+        /// Presses the key at the next message pump, as a key that a user presses meanwhile.
         /// </summary>
         public void PressSoon(Keys key) {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 1 };
-            timer.Tick += delegate {
-                if (Spoken == "") { return; }
-                timer.Dispose();
-                Press(key);
-            };
-            timer.Start();
+            BeginInvoke((Action)delegate { Press(key); });
         }
 
         /// <summary>
