@@ -699,14 +699,10 @@ namespace Grattacieli {
             {
                 using (StreamWriter w = new StreamWriter(ConfigFileName))
                 {
-                    try
-                    {
-                        w.WriteLine(INI_SILENT + "=" + silentCB.Checked.ToString());
-                        w.WriteLine(INI_SKIPINTRO + "=" + skipIntroCB.Checked.ToString());
-                        w.WriteLine(INI_REALTIMECHECK + "=" + RealTimecheckCB.Checked.ToString());
+                    w.WriteLine(INI_SILENT + "=" + silentCB.Checked.ToString());
+                    w.WriteLine(INI_SKIPINTRO + "=" + skipIntroCB.Checked.ToString());
+                    w.WriteLine(INI_REALTIMECHECK + "=" + RealTimecheckCB.Checked.ToString());
 
-                    }
-                    catch { }
                 }
             }
             catch { }
