@@ -379,7 +379,7 @@ namespace Grattacieli {
         #endregion
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
             //Verify auxiliary keys separatly
-            if (keyData == (Keys.ShiftKey|Keys.Control|Keys.LButton)) {
+            if (keyData == (Keys.ControlKey | Keys.Control)) {
                 if (isStoppable) stopPlaying = true;
                 return true;
             }
