@@ -94,16 +94,13 @@ namespace Grattacieli {
             // Starts from a cyclic Latin square: every row and column holds 1 to 5 exactly once.
             // Swapping whole rows or whole columns keeps that property, so the shuffled board is
             // always a valid solution.
-            int[,] goodBoard = new int[5, 5] {
+            board = new int[5, 5] {
                 { 1, 2, 3, 4, 5 },
                 { 2, 3, 4, 5, 1 },
                 { 3, 4, 5, 1, 2 },
                 { 4, 5, 1, 2, 3 },
                 { 5, 1, 2, 3, 4 }
             };
-            // board aliases goodBoard, a fresh array built on every call, so the shuffles below
-            // never alter the template of a later game.
-            board = goodBoard;
             visited = new bool[5, 5];
 
             //Swap rows
@@ -550,7 +547,7 @@ namespace Grattacieli {
         }
         private void visualVersion() {
             versionForm MyForm = new versionForm();
-            DialogResult dr = MyForm.ShowDialog();
+            MyForm.ShowDialog();
         }
         private void myHelp() {
             if (silentCB.Checked) {
@@ -576,7 +573,7 @@ namespace Grattacieli {
         }
         private void visualHelp() {
             messageForm MyForm = new messageForm(1);
-            DialogResult dr = MyForm.ShowDialog();
+            MyForm.ShowDialog();
         }
         private void showError() {
             playSound("error", 775);
