@@ -191,7 +191,7 @@ namespace Grattacieli {
             }
             // Focus starts on the top-left playable cell, not a clue cell, so arrow handling and
             // treatChoise always see indices 1..5.
-            dataGridView1.CurrentCell = dataGridView1.CurrentCell = dataGridView1.Rows[1].Cells[1];
+            dataGridView1.CurrentCell = dataGridView1.Rows[1].Cells[1];
             loadAndPlayClip("Inizio gioco");
             // Drops keystrokes typed during generation and speech before input is enabled again.
             SendKeys.Flush();
