@@ -498,13 +498,12 @@ namespace Grattacieli {
                 }
                 else {
                     int Tasto = (int)keyData;
-                    // Numpad digits arrive as 96 to 105 and are shifted down to the '0' to '9'
-                    // codes 48 to 57. Only 49 to 53, the characters '1' to '5', are accepted as
-                    // values.
-                    if (Tasto >= 97 && Tasto <= 105) {
-                        Tasto -= 48;
+                    // Numpad digits 1 to 9 are shifted down to the top-row digit codes, which are
+                    // the characters '1' to '9'. Only '1' to '5' are accepted as values.
+                    if (Tasto >= (int)Keys.NumPad1 && Tasto <= (int)Keys.NumPad9) {
+                        Tasto -= Keys.NumPad0 - Keys.D0;
                     }
-                    if (Tasto >= 49 && Tasto <= 53) {
+                    if (Tasto >= (int)Keys.D1 && Tasto <= (int)Keys.D5) {
                         treatChoise((char)Tasto);
                         return true;
                     }
