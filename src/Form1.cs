@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Reflection;
 using Grattacieli.Properties;
-using System.Runtime.CompilerServices;
 
 namespace Grattacieli {
     /// <summary>
