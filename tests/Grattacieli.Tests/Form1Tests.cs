@@ -9,9 +9,9 @@ using Xunit;
 
 namespace Grattacieli.Tests {
     /// <summary>
-    /// The jobs of shared/JOBS.md, numbered as there; quitting (13) ends the process.
+    /// What a player does, through Form1; quitting ends the process, so it has no test here.
     /// </summary>
-    public class JobTests {
+    public class Form1Tests {
         const string SkipIntro = "SKIPINTRO=True";
         const Keys Ctrl = Keys.ControlKey | Keys.Control;
 
@@ -26,7 +26,7 @@ namespace Grattacieli.Tests {
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
-        public void Job01_StartSetsTheBoxesFromThePreferencesIgnoringWhatItDoesNotKnowOrCannotRead(bool read) {
+        public void StartSetsTheBoxesFromThePreferencesIgnoringWhatItDoesNotKnowOrCannotRead(bool read) {
             using (Game game = Game.Start(Game.Italian, read ? FileShare.Read : FileShare.None, "SILENT=True", SkipIntro, "REALTIMECHECK=False", "REALTIMECHECK=forse", "ALTRO=True", "SILENT")) {
                 Assert.Equal(read, Box(game, "silentCB").Checked);
                 Assert.Equal(read, Box(game, "skipIntroCB").Checked);
@@ -35,7 +35,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job02_TheItalianVoiceIsSelectedAndUsed() {
+        public void TheItalianVoiceIsSelectedAndUsed() {
             using (Game game = Spoken()) {
                 Assert.Contains("Inizio gioco" + Game.Voice, game.Spoken);
                 Assert.True(Box(game, "silentCB").Enabled);
@@ -46,7 +46,7 @@ namespace Grattacieli.Tests {
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void Job02_WithoutAnItalianVoiceOrASynthesizerSilentIsForcedOnAndLocked(bool noSynthesizer) {
+        public void WithoutAnItalianVoiceOrASynthesizerSilentIsForcedOnAndLocked(bool noSynthesizer) {
             string path = Environment.GetEnvironmentVariable("PATH");
             if (noSynthesizer) { Environment.SetEnvironmentVariable("PATH", "/nonexistent"); }
             Game game = Game.Start(" 5 en --/M English gmw/en\n", SkipIntro);
@@ -61,7 +61,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job03_TheIntroIsSpokenBeforeTheFirstGame() {
+        public void TheIntroIsSpokenBeforeTheFirstGame() {
             using (Game game = Game.Start(Game.Italian)) {
                 string spoken = game.Spoken;
                 Assert.StartsWith("Gioco dei grattacieli" + Game.Voice, spoken);
@@ -70,7 +70,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job03_InSilentModeTheIntroIsADialogWhoseNoTurnsSkipIntroOn() {
+        public void InSilentModeTheIntroIsADialogWhoseNoTurnsSkipIntroOn() {
             Game game = null;
             string shown = Game.Answer("No", () => game = Game.Start(Game.Italian, "SILENT=True"));
             using (game) {
@@ -80,7 +80,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job04_NewGameIsALatinSquareWithTheCluesOfItsFourSides() {
+        public void NewGameIsALatinSquareWithTheCluesOfItsFourSides() {
             using (Game game = Spoken()) {
                 AssertNewGame(game);
                 game.Press(Keys.D1, Keys.Down);
@@ -130,7 +130,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job05_ArrowsMoveInsideCells1To5AndAnEdgePlaysTheErrorSound() {
+        public void ArrowsMoveInsideCells1To5AndAnEdgePlaysTheErrorSound() {
             using (Game game = Spoken()) {
                 DataGridView grid = game.Field<DataGridView>("dataGridView1");
                 Keys[] keys = { Keys.Left, Keys.Up, Keys.Right, Keys.Down };
@@ -149,7 +149,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job06_Keys1To5EnterAValueAndTheRealTimeCheckSaysIfItIsRight() {
+        public void Keys1To5EnterAValueAndTheRealTimeCheckSaysIfItIsRight() {
             using (Game game = Spoken()) {
                 int right = game.Board[0, 0];
                 int wrong = right % 5 + 1;
@@ -172,7 +172,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job06_InSilentModeTheRealTimeCheckPlaysSounds() {
+        public void InSilentModeTheRealTimeCheckPlaysSounds() {
             using (Game game = Game.Start(Game.Italian, SkipIntro, "SILENT=True")) {
                 int right = game.Board[0, 0];
                 game.Press(Keys.D0 + right);
@@ -188,7 +188,7 @@ namespace Grattacieli.Tests {
         [InlineData(false, false, "failure")]
         [InlineData(true, true, "Completato")]
         [InlineData(true, false, "Errori")]
-        public void Job07_TheLastCellTellsTheOutcomeAndARightGridStopsInput(bool silent, bool allRight, string outcome) {
+        public void TheLastCellTellsTheOutcomeAndARightGridStopsInput(bool silent, bool allRight, string outcome) {
             using (Game game = Game.Start(Game.Italian, SkipIntro, "REALTIMECHECK=False", "SILENT=" + silent)) {
                 DataGridView grid = game.Field<DataGridView>("dataGridView1");
                 string shown = Game.Answer("OK", () => {
@@ -212,7 +212,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job08_DeleteAndBackspaceClearTheCell() {
+        public void DeleteAndBackspaceClearTheCell() {
             using (Game game = Spoken()) {
                 foreach (Keys key in new Keys[] { Keys.Delete, Keys.Back }) {
                     game.Press(Keys.D1);
@@ -223,7 +223,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job09_CtrlRReadsTheCluesCtrlPThePositionAndCtrlStopsThem() {
+        public void CtrlRReadsTheCluesCtrlPThePositionAndCtrlStopsThem() {
             using (Game game = Spoken()) {
                 game.Press(Keys.Down, Keys.Right, Keys.Right, Keys.D3);
                 string said = game.Say(Keys.Control | Keys.R);
@@ -239,7 +239,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job10_CtrlSCtrlKAndCtrlTSwitchTheirBoxAndSaySo() {
+        public void CtrlSCtrlKAndCtrlTSwitchTheirBoxAndSaySo() {
             using (Game game = Spoken()) {
                 Assert.Equal("Modalità silenziosa attivata" + Game.Voice, game.Say(Keys.Control | Keys.S));
                 Assert.True(Box(game, "silentCB").Checked);
@@ -260,7 +260,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job11_HelpIsSpokenOrShownInTheHelpDialog() {
+        public void HelpIsSpokenOrShownInTheHelpDialog() {
             using (Game game = Spoken()) {
                 string said = game.Say(Keys.Control | Keys.H);
                 Assert.StartsWith("Premi Control per interrompere help" + Game.Voice, said);
@@ -273,7 +273,7 @@ namespace Grattacieli.Tests {
         }
 
         [Fact]
-        public void Job12_VersionIsSpokenOrShownInTheVersionDialog() {
+        public void VersionIsSpokenOrShownInTheVersionDialog() {
             Version v = Assembly.GetEntryAssembly().GetName().Version;
             using (Game game = Spoken()) {
                 Assert.Equal("Grattacieli di Marco Bianchi e Paolo Verdi. versione " + v.Major + "punto" + v.Minor + Game.Voice, game.Say(Keys.Control | Keys.V));
